@@ -44,7 +44,7 @@ namespace Nonlinear.Lcms.Search
                             return IonType.YMinusOther;
                     }
                 default:
-                    throw new ArgumentException("Unknown fragment ion type.", fragment);
+                    throw new ArgumentException("Unknown fragment ion type.", nameof(fragment));
             }
         }
     }

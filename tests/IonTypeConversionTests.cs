@@ -25,7 +25,8 @@ namespace Nonlinear.Lcms.Search.Tests
         [Fact]
         public void UnknownFragmentThrowsBeforeTheLossIsRead()
         {
-            Assert.Throws<ArgumentException>(() => IonTypeConversion.DetermineTypeFromFragmentAndLossStrings("x", null));
+            var e = Assert.Throws<ArgumentException>(() => IonTypeConversion.DetermineTypeFromFragmentAndLossStrings("x", null));
+            Assert.Equal("fragment", e.ParamName);
         }
     }
 }
